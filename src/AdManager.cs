@@ -195,6 +195,7 @@ public class AdManager : MonoBehaviour {
 
 
 	public static void ShowBottomBanner() {
+		Current.bottomBanner.Show();
 	}
 
 	public static void HideBottomBanner() {
@@ -202,8 +203,10 @@ public class AdManager : MonoBehaviour {
 	}
 
 	public static void ShowNendAdInterstitial() {
+		NendAdInterstitial.Instance.Show();
 	}
 
 	public static void BindShowGoodAd() {
+		ShowNendAdInterstitial();
 	}
 }

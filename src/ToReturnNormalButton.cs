@@ -1,8 +1,9 @@
-public class ToReturnNormalButton : GameUIButton
+public class ToReturnNormalButton : GameUIButton, INotify<BGMode>
 {
     private void Awake()
     {
         gameObject.SetActive( true );
+        ModeManager.AddNotify( this );
     }
 
     private void Start()

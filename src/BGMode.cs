@@ -1,0 +1,5 @@
+public enum BGMode
+{
+    Normal,
+    AR
+}

@@ -1,0 +1,6 @@
+public enum Expression
+{
+    nomal,
+    smile,
+    cry
+}

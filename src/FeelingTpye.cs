@@ -1,0 +1,6 @@
+public enum FeelingTpye
+{
+    like,
+    soso,
+    cry
+}

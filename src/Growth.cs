@@ -1,0 +1,7 @@
+public enum Growth
+{
+    baby,
+    child,
+    adult,
+    none
+}

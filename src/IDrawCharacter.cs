@@ -1,0 +1,7 @@
+public interface IDrawCharacter
+{
+    void Get();
+    void Charge();
+    void Bye();
+    void Comfirmation();
+}

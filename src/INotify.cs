@@ -1,0 +1,4 @@
+public interface INotify<T>
+{
+    void OnChange(T _notified);
+}

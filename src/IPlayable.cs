@@ -1,0 +1,5 @@
+public interface IPlayable
+{
+    void Play();
+    void Stop();
+}

@@ -1,0 +1,4 @@
+public interface IUpScreenable
+{
+    void Up();
+}

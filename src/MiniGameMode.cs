@@ -1,0 +1,5 @@
+public enum MiniGameMode
+{
+    Normal,
+    Fever
+}

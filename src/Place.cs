@@ -1,0 +1,5 @@
+public enum Place
+{
+    MainRoom,
+    OutSide
+}

@@ -1,0 +1,5 @@
+public enum WindowMode
+{
+    comfirmation,
+    choose
+}
