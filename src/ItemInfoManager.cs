@@ -67,7 +67,7 @@ public static class ItemInfoManager
 
     public static void Reflesh()
     {
-        foreach (var roomNo in new List<int>(possessionStateDic.Keys)) {
+        foreach (var roomNo in possessionStateDic.Keys) {
             RefleshMagicItem(roomNo, MagicItemId.成长停止之瓶);
             RefleshMagicItem(roomNo, MagicItemId.成长促进之瓶);
         }

@@ -9,7 +9,7 @@ public class AdTests
     public void CarPlaysAndStopsBackWhereItWoke()
     {
         App.Start();
-        var car = App.Find("AdCar").GetComponent<AdCar>();
+        var car = GameObject.Find("AdCar").GetComponent<AdCar>();
 
         car.Play();
         car.transform.localPosition = new Vector3(3f, 1f, 0f);
@@ -23,14 +23,14 @@ public class AdTests
     public void CarVideoFillsMoneyAndBringsFever()
     {
         App.Start();
-        var banner = App.Find("BottomBanner").GetComponent<NendAdBanner>();
+        var banner = GameObject.Find("BottomBanner").GetComponent<NendAdBanner>();
         bool? bannerShownDuringVideo = null;
         AdManager.Current.OnStartPlaying += () => bannerShownDuringVideo = banner.IsShown;
 
         App.Tap("AdCar");
-        Assert.Contains("要看广告吗", App.Find("InfoText").GetComponent<UnityEngine.UI.Text>().text);
-        Assert.NotNull(App.Find("Yes"));
-        Assert.Null(App.Find("OK"));
+        Assert.Contains("要看广告吗", GameObject.Find("InfoText").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.NotNull(GameObject.Find("Yes"));
+        Assert.Null(GameObject.Find("OK"));
         App.Tap("Yes");
 
         Assert.False(bannerShownDuringVideo);
@@ -38,7 +38,7 @@ public class AdTests
         Assert.Equal(GameData.MaxMoney, MoneyData.Money);
         Assert.Equal(AdfurikunMovieRewardUtility.ADF_MovieStatus.CLOSE_PLAYING, AdManager.Current.AdfuriState);
         Assert.Equal(MiniGameMode.Fever, OutSide.NowMiniGameMode);
-        Assert.Null(App.Find("InfomationWindow"));
+        Assert.Null(GameObject.Find("InfomationWindow"));
     }
 
     [Fact]
@@ -49,11 +49,11 @@ public class AdTests
         App.Tap("AdCar");
         App.Tap("No");
 
-        Assert.Null(App.Find("InfomationWindow"));
+        Assert.Null(GameObject.Find("InfomationWindow"));
         Assert.Equal(0, MoneyData.Money);
         Assert.Equal(MiniGameMode.Normal, OutSide.NowMiniGameMode);
         Assert.Equal(AdfurikunMovieRewardUtility.ADF_MovieStatus.PREPARE_SUCCESS, AdManager.Current.AdfuriState);
-        Assert.True(App.Find("BottomBanner").GetComponent<NendAdBanner>().IsShown);
+        Assert.True(GameObject.Find("BottomBanner").GetComponent<NendAdBanner>().IsShown);
     }
 
     [Fact]

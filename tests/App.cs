@@ -52,14 +52,9 @@ static class App
         Host.Frame();
     }
 
-    public static GameObject Find(string name)
-    {
-        return GameObject.Find(name);
-    }
-
     public static void Tap(string name)
     {
-        Host.Tap(Find(name).GetComponent<Button>());
+        Host.Tap(GameObject.Find(name).GetComponent<Button>());
     }
 
     public static T Static<T>(Type type, string field)

@@ -73,21 +73,21 @@ public class CharacterTests
     public void CharacterChangesExpressionSaysItsBornLineAndOpensItsInfo()
     {
         App.Start();
-        var character = App.Find("Character").GetComponent<DrawCharacter>();
+        var character = GameObject.Find("Character").GetComponent<DrawCharacter>();
         var faces = new[] { "Nomal", "Smile", "Cry" };
 
         foreach (var expression in new[] { Expression.nomal, Expression.smile, Expression.cry }) {
             character.ChangeExpression(expression);
-            Assert.Equal(new[] { faces[(int)expression] }, faces.Where(face => App.Find(face) != null));
+            Assert.Equal(new[] { faces[(int)expression] }, faces.Where(face => GameObject.Find(face) != null));
         }
 
         character.FirstSay();
-        Assert.Equal(SerifData.GetBornSerif(CharacterID.真奈美), App.Find("SerifArea").GetComponent<Text>().text);
+        Assert.Equal(SerifData.GetBornSerif(CharacterID.真奈美), GameObject.Find("SerifArea").GetComponent<Text>().text);
         Assert.Contains("真奈美", SerifData.GetBornSerif(CharacterID.真奈美));
-        Assert.Equal(new[] { "Smile" }, faces.Where(face => App.Find(face) != null));
+        Assert.Equal(new[] { "Smile" }, faces.Where(face => GameObject.Find(face) != null));
 
         App.Tap("Character");
-        Assert.Equal("真奈美 baby", App.Find("CharacterInfo").GetComponent<Text>().text);
+        Assert.Equal("真奈美 baby", GameObject.Find("CharacterInfo").GetComponent<Text>().text);
     }
 
     private class Listener : INotify<bool>

@@ -7,17 +7,17 @@ public class MagicItemTests
 {
     private static Button Button(string icon)
     {
-        return App.Find(icon).GetComponent<Button>();
+        return GameObject.Find(icon).GetComponent<Button>();
     }
 
     private static Color IconColor(string icon)
     {
-        return App.Find(icon).GetComponent<Image>().color;
+        return GameObject.Find(icon).GetComponent<Image>().color;
     }
 
     private static string Count()
     {
-        return App.Find("GrowthBottleCount").GetComponent<Text>().text;
+        return GameObject.Find("GrowthBottleCount").GetComponent<Text>().text;
     }
 
     private static CharacterInfoData Room(int roomNo)
@@ -35,15 +35,15 @@ public class MagicItemTests
         Assert.Equal(Color.white, IconColor("StopBottle"));
 
         App.Tap("GrowthBottle");
-        Assert.True(App.Find("GrowthBottleHighlight").GetComponent<Image>().enabled);
-        Assert.Equal("成长促进之瓶", App.Find("UpScreen").GetComponent<Text>().text);
+        Assert.True(GameObject.Find("GrowthBottleHighlight").GetComponent<Image>().enabled);
+        Assert.Equal("成长促进之瓶", GameObject.Find("UpScreen").GetComponent<Text>().text);
         Assert.Equal(("2", 2), (Count(), SaveData.LoadMagicItemPossessionCount(0)));
         Assert.Equal(0.75f, Room(0).GrowthValue.Value);
         App.Tap("GrowthBottle");
         Assert.Equal(1f, Room(0).GrowthValue.Value);
 
         App.Tap("StopBottle");
-        Assert.Equal("成长停止之瓶", App.Find("UpScreen").GetComponent<Text>().text);
+        Assert.Equal("成长停止之瓶", GameObject.Find("UpScreen").GetComponent<Text>().text);
         Assert.True(Room(0).IsStopGrowth);
         Assert.True(SaveData.LoadStopGrowthState(0));
         Assert.False(Button("GrowthBottle").interactable);
@@ -59,8 +59,8 @@ public class MagicItemTests
 
         App.Tap("GrowthBottle");
         App.Tap("StopBottle");
-        Assert.False(App.Find("GrowthBottleHighlight").GetComponent<Image>().enabled);
-        Assert.Null(App.Find("UpScreen"));
+        Assert.False(GameObject.Find("GrowthBottleHighlight").GetComponent<Image>().enabled);
+        Assert.Null(GameObject.Find("UpScreen"));
         Assert.Equal("0", Count());
         Assert.Equal(0f, Room(0).GrowthValue.Value);
         Assert.False(Room(0).IsStopGrowth);

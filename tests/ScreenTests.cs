@@ -20,7 +20,7 @@ public class ScreenTests
 
     private static string[] Shown(params string[] names)
     {
-        return names.Where(name => App.Find(name) != null).ToArray();
+        return names.Where(name => GameObject.Find(name) != null).ToArray();
     }
 
     [Fact]
@@ -45,7 +45,7 @@ public class ScreenTests
 
         App.Tap("Yes");
         Assert.Equal("no yes1 yes2 ", pushed);
-        Assert.Null(App.Find("InfomationWindow"));
+        Assert.Null(GameObject.Find("InfomationWindow"));
         InfomationWindow.ShowWindow(WindowMode.choose);
         App.Tap("No");
         Assert.Equal("no yes1 yes2 ", pushed);
@@ -55,7 +55,7 @@ public class ScreenTests
     public void EffectTextPlaysToItsEndAndCanBeForcedOrStopped()
     {
         App.Start();
-        var effect = App.Find("EffectText").GetComponent<EffectText>();
+        var effect = GameObject.Find("EffectText").GetComponent<EffectText>();
         var heard = "";
         effect.SetText("狂热时间");
         effect.SetOnStartEffect(() => heard += "old start ");
@@ -87,7 +87,7 @@ public class ScreenTests
     public void CaptureWritesAndLoadsOneScreenshotAtATime()
     {
         App.Start();
-        var capture = App.Find("GameCapture").GetComponent<GameCapture>();
+        var capture = GameObject.Find("GameCapture").GetComponent<GameCapture>();
         var finished = 0;
         capture.OnFinishShoot += () => finished++;
 
@@ -110,14 +110,14 @@ public class ScreenTests
     {
         App.Start();
         var camera = App.Static<WebCamTexture>(typeof(WebCameraController), "webCamTexture");
-        Assert.Null(App.Find("ToReturnNormal"));
+        Assert.Null(GameObject.Find("ToReturnNormal"));
 
         ModeManager.ChangeMode(BGMode.AR);
-        Assert.NotNull(App.Find("ToReturnNormal"));
+        Assert.NotNull(GameObject.Find("ToReturnNormal"));
         Assert.True(camera.isPlaying);
 
         App.Tap("ToReturnNormal");
-        Assert.Null(App.Find("ToReturnNormal"));
+        Assert.Null(GameObject.Find("ToReturnNormal"));
         Assert.False(camera.isPlaying);
     }
 }
