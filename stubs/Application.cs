@@ -67,8 +67,8 @@ namespace UnityEngine
                 if (prefs == null) {
                     prefs = new Dictionary<string, string>();
                     var lines = File.Exists(FilePath) ? File.ReadAllLines(FilePath) : new string[0];
-                    foreach (var line in lines.Where(l => l.Contains('='))) {
-                        prefs[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+                    foreach (var pair in lines.Select(l => l.Split('=', 2)).Where(p => p.Length == 2)) {
+                        prefs[pair[0]] = pair[1];
                     }
                 }
                 return prefs;
