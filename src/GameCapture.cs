@@ -82,9 +82,9 @@ public class GameCapture : MonoBehaviour
         CreateFileName();
         // Capturing after end of frame includes the fully rendered frame.
         yield return new WaitForEndOfFrame();
-        // CaptureScreenshot takes a path relative to persistentDataPath on device, which FilePath
-        // mirrors.
-        Application.CaptureScreenshot(folderName + fileName);
+        // CaptureScreenshot appends the path to persistentDataPath on device only; elsewhere it
+        // takes the full FilePath.
+        Application.CaptureScreenshot(Application.isMobilePlatform ? folderName + fileName : FilePath);
 
         Debug.Log("move capture =============================== ");
         Debug.Log("folderName =============================== " + folderName);

@@ -20,10 +20,16 @@ namespace UnityEngine
             }
         }
 
-        // Written at the end of the frame, as a blank placeholder PNG.
+        // This machine is a desktop, not a phone.
+        public static bool isMobilePlatform {
+            get { return false; }
+        }
+
+        // Written at the end of the frame, as a blank placeholder PNG: on a desktop a relative path
+        // is taken from the working folder.
         public static void CaptureScreenshot(string filename)
         {
-            Host.screenshots.Add(Path.Combine(persistentDataPath, filename));
+            Host.screenshots.Add(Path.GetFullPath(filename));
         }
     }
 
