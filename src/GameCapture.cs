@@ -106,6 +106,9 @@ public class GameCapture : MonoBehaviour
         Debug.Log("wait capture 222222222222222 ===============================................................ ");
 
         //テクスチャを作って保存した画像を読み込んでからシェアする
+        if (texture != null) {
+            Destroy(texture);
+        }
         texture = new Texture2D(0, 0);
         byte[] imageByte = File.ReadAllBytes(LoadFile());
         texture.LoadImage(imageByte);

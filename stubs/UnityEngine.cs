@@ -10,6 +10,11 @@ namespace UnityEngine
     public class Object
     {
         public string name { get; set; }
+
+        // Only a texture is destroyed, and it holds no native memory here to release.
+        public static void Destroy(Object obj)
+        {
+        }
     }
 
     public class GameObject : Object
