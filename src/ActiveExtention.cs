@@ -487,7 +487,6 @@ public static class ActiveExtention {
 		{
 			return true;
 		}
-		bool ret = (bool)pi.GetValue(_this, null);
 		return (bool)pi.GetValue(_this, null);
 	}
 }
