@@ -30,14 +30,12 @@ public class LibraryInfoManager : MonoBehaviour
         // GameData.GetCharacterCount must match the number of ids used elsewhere, or SetState and
         // GetState go out of range.
         for (int i = 0; i < charaCount; i++) {
-            LibraryInfoData infoData = null;
             CharacterID id = (CharacterID)i;
 
-            bool state1 = SaveData.IsGetCharacterState(id, Growth.baby);
-            bool state2 = SaveData.IsGetCharacterState(id, Growth.child);
-            bool state3 = SaveData.IsGetCharacterState(id, Growth.adult);
-            infoData = new LibraryInfoData(id, state1, state2, state3);
-            infoList.Add(infoData);
+            bool isGetBaby = SaveData.IsGetCharacterState(id, Growth.baby);
+            bool isGetChild = SaveData.IsGetCharacterState(id, Growth.child);
+            bool isGetAdult = SaveData.IsGetCharacterState(id, Growth.adult);
+            infoList.Add(new LibraryInfoData(id, isGetBaby, isGetChild, isGetAdult));
         }
         Debug.Log("count check ===================== " + infoList.Count);
     }
