@@ -112,10 +112,10 @@ public class OtherItemIcon : ItemIcon, IUpScreenable, ISelectable
             return;
         }
         bool isStopGrowth = SaveData.LoadStopGrowthState(NowMainRoomNo);
-        var flag = selectButton.interactable;
+        var isInteractable = selectButton.interactable;
         // Only re-enables when currently disabled, so a count change on an enabled icon leaves it
         // as is.
-        if (_count > 0 && !flag && !isStopGrowth) {
+        if (_count > 0 && !isInteractable && !isStopGrowth) {
             selectButton.interactable = true;
             IconColorToWhite();
         } else if (_count == 0 || isStopGrowth) {
