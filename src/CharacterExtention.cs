@@ -49,15 +49,15 @@ public static class CharacterExtention
 
     public static string EnumToString(this Growth _growth)
     {
-        var listNumToChara = new List<string>();
-        listNumToChara.Add("baby");
-        listNumToChara.Add("child");
-        listNumToChara.Add("adult");
+        var listNumToName = new List<string>();
+        listNumToName.Add("baby");
+        listNumToName.Add("child");
+        listNumToName.Add("adult");
         // Entry for Growth.none.
-        listNumToChara.Add("none");
+        listNumToName.Add("none");
         int index = (int)_growth;
 
-        return listNumToChara[index];
+        return listNumToName[index];
     }
 
     /// <summary>
@@ -66,55 +66,55 @@ public static class CharacterExtention
     /// </summary>
     public static string EnumToStrin(this FoodID _id)
     {
-        var listNumToChara = new List<string>();
-        listNumToChara.Add("猫粮");
-        listNumToChara.Add("罐头");
-        listNumToChara.Add("烧鱼");
-        listNumToChara.Add("鲷鱼拼盘");
-        listNumToChara.Add("鳗鱼烧");
-        listNumToChara.Add("寿司");
+        var listNumToName = new List<string>();
+        listNumToName.Add("猫粮");
+        listNumToName.Add("罐头");
+        listNumToName.Add("烧鱼");
+        listNumToName.Add("鲷鱼拼盘");
+        listNumToName.Add("鳗鱼烧");
+        listNumToName.Add("寿司");
 
         int index = (int)_id;
-        return listNumToChara[index];
+        return listNumToName[index];
     }
 
     public static string EnumToString(this ToyID _id)
     {
 
-        var listNumToChara = new List<string>();
-        listNumToChara.Add("逗猫棒");
-        listNumToChara.Add("球");
-        listNumToChara.Add("玩偶");
-        listNumToChara.Add("游戏机");
-        listNumToChara.Add("玩具老鼠");
-        listNumToChara.Add("刷子");
+        var listNumToName = new List<string>();
+        listNumToName.Add("逗猫棒");
+        listNumToName.Add("球");
+        listNumToName.Add("玩偶");
+        listNumToName.Add("游戏机");
+        listNumToName.Add("玩具老鼠");
+        listNumToName.Add("刷子");
 
         int index = (int)_id;
-        return listNumToChara[index];
+        return listNumToName[index];
     }
 
     public static string EnumToString(this MagicItemId _id)
     {
 
-        var listNumToChara = new List<string>();
+        var listNumToName = new List<string>();
         // Order here puts the stop bottle at index 0 and the boost bottle at 1, matching
         // MagicItemId.
-        listNumToChara.Add("成长停止之瓶");
-        listNumToChara.Add("成长促进之瓶");
+        listNumToName.Add("成长停止之瓶");
+        listNumToName.Add("成长促进之瓶");
 
         int index = (int)_id;
-        return listNumToChara[index];
+        return listNumToName[index];
     }
 
     public static string EnumToString(this FeelingTpye _feeling)
     {
 
-        var listNumToChara = new List<string>();
-        listNumToChara.Add("最喜欢");
-        listNumToChara.Add("普通");
-        listNumToChara.Add("棘手");
+        var listNumToName = new List<string>();
+        listNumToName.Add("最喜欢");
+        listNumToName.Add("普通");
+        listNumToName.Add("棘手");
 
         int index = (int)_feeling;
-        return listNumToChara[index];
+        return listNumToName[index];
     }
 }
